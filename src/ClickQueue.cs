@@ -2,6 +2,12 @@ using System.Windows.Forms;
 
 namespace KeyNumerate {
     /// <summary>
+    /// Base of the click events.
+    /// </summary>
+    internal abstract class ClickEvent {
+    }
+
+    /// <summary>
     /// Maps one raw mouse event to a single click type plus its screen position.
     /// </summary>
     internal class MouseClickEvent: ClickEvent {
